@@ -114,7 +114,7 @@ public class Rigidbody : Component
 
     public void AddForce(float x, float y, float z)
     {
-        velocity = velocity + new Vector3(x * 0.02f, y * 0.02f, z * 0.02f);
+        velocity += new Vector3(x * 0.02f, y * 0.02f, z * 0.02f);
     }
 
     public void Step()
